@@ -1,0 +1,6 @@
+namespace Pelmetra.Models
+{
+    public class Placeholder
+    {
+    }
+}

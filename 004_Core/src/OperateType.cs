@@ -1,0 +1,10 @@
+namespace Core
+{
+    public enum OperateType
+    {
+        Select,
+        Insert,
+        Update,
+        Delete
+    }
+}

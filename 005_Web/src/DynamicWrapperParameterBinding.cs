@@ -1,0 +1,45 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Web.Http.Controllers;
+using System.Web.Http.Metadata;
+using System.Collections.Specialized;
+using System.Web;
+using System.Net.Http;
+namespace Web
+{
+    public partial class DynamicWrapperParameterBinding : HttpParameterBinding
+    {
+        public DynamicWrapperParameterBinding(HttpParameterDescriptor desc) : base(desc) { }
+
+        public override Task ExecuteBindingAsync(ModelMetadataProvider metadataProvider, HttpActionContext actionContext,   CancellationToken cancellationToken)
+        {
+            if (actionContext.Request.Method.Equals(HttpMethod.Get))
+            {
+                var qscoll = HttpUtility.ParseQueryString(actionContext.Request.RequestUri.Query);
+                SetValue(actionContext, new NameValueCollection(qscoll));
+            }
+            else if (actionContext.Request.Method.Equals(HttpMethod.Post))
+            {
+                object httpContextObj;
+                string postData = "";
+                if (actionContext.Request.Properties.TryGetValue("MS_HttpContext", out httpContextObj))
+                {
+                    HttpContextWrapper httpContextWrapper = httpContextObj as HttpContextWrapper;
+                    httpContextWrapper.Request.InputStream.Position = 0;
+                    using (System.IO.StreamReader sr = new System.IO.StreamReader(httpContextWrapper.Request.InputStream))
+                    {
+                        postData = sr.ReadToEnd();
+                    }
+                }
+                var wrapper = Newtonsoft.Json.Linq.JObject.Parse(postData);
+
+                SetValue(actionContext, wrapper);
+            }
+            // it's a sync operation
+            var tcs = new TaskCompletionSource<AsyncVoid>();
+            tcs.SetResult(default(AsyncVoid));
+            return tcs.Task;
+        }
+    }
+}
