@@ -127,6 +127,15 @@ namespace Web
 
     }
 
+    public class ReqWrapperMasterDetailUpdate : ReqWrapperMasterDetailBase
+    {
+        public ReqWrapperMasterDetailUpdate(JObject jobj)
+            : base(jobj, OperateType.Update)
+        {
+        }
+
+    }
+
     public class ReqWrapperBase
     {
         protected JObject _data;

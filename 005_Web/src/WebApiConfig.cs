@@ -43,6 +43,10 @@ namespace Web
                 {
                     return new UpdateReqWrapperParamBinding(param);
                 }
+                else if (param.ParameterType == typeof(ReqWrapperDelete))
+                {
+                    return new DeleteReqWrapperParamBinding(param);
+                }
                 else if (param.ParameterType == typeof(ReqWrapperMasterDetailInsert))
                 {
                     return new HttpParameterBindings.ParamBindingForMasterDetailInsert(param);

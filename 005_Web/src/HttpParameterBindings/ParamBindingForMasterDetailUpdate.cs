@@ -6,10 +6,7 @@ using System.Web.Http.Controllers;
 using System.Web.Http.ExceptionHandling;
 using System.Web.Http.Metadata;
 using Core;
-using Core.ex;
 using Newtonsoft.Json.Linq;
-using Utils.Extensions;
-using Utils.Reflection;
 
 
 namespace Web.HttpParameterBindings

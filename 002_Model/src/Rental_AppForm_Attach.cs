@@ -1,0 +1,6 @@
+namespace Model
+{
+    public class Rental_AppForm_Attach
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Web
+{
+    /// <summary>The empty result of the parameter bindings' already-completed tasks.</summary>
+    public struct AsyncVoid
+    {
+    }
+}

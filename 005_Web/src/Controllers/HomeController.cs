@@ -1,0 +1,12 @@
+using System.Web.Mvc;
+
+namespace Web.Controllers
+{
+    public class HomeController : BaseController
+    {
+        public ActionResult Index()
+        {
+            return View();
+        }
+    }
+}

@@ -1,0 +1,1 @@
+var crud = { send: function (method, url, data) { return fetch(url, { method: method, credentials: 'same-origin', headers: { 'Content-Type': 'application/json' }, body: data === undefined ? undefined : JSON.stringify(data) }).then(function (r) { return r.json(); }); } };
