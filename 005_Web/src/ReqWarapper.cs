@@ -186,7 +186,7 @@ namespace Web
         {
             if (xml.EndsWith(".xml", System.StringComparison.InvariantCultureIgnoreCase))
             {
-                var filePath = System.Web.HttpContext.Current.Server.MapPath(@"~\SqlSettings\" + xml);
+                var filePath = System.Web.HttpContext.Current.Server.MapPath("~/SqlSettings/" + xml);
                 using (var reader = new StreamReader(filePath))
                     return reader.ReadToEnd();
             }
