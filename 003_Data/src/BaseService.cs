@@ -39,7 +39,7 @@ namespace Data
         public List<T> GetModels(ParamQuery pq=null)
         {
             string sql = string.Format("Select {0}.* From {0} {1}",TableName,pq==null?"":" Where "+ pq.Where);
-            if (pq != null && !string.IsNullOrEmpty(pq.OrderBy))
+            if (pq != null && !string.IsNullOrEmpty((pq.OrderBy ?? "").Trim()))
             {
                 sql = string.Format("{0} Order By {1}", sql ,pq.OrderBy);
             }
@@ -53,7 +53,7 @@ namespace Data
         /// </summary>
         public List<dynamic> GetDynamicList()
         {
-            string sql = string.Format("Select {0}.* From {0} Where {1}", TableName, "");
+            string sql = string.Format("Select {0}.* From {0} Where {1}", TableName, " 1=1 ");
 
             List<dynamic> items = Db.Sql(sql).QueryMany<dynamic>();
             return items;
