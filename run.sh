@@ -12,6 +12,8 @@ export MONO_IOMAP=all
 
 # The database: start MariaDB, create the database and its user if missing, load the schema.
 if ! mysqladmin --silent ping >/dev/null 2>&1; then
+  STARTED_DB=1
+  mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld
   (mysqld_safe --user=mysql >/dev/null 2>&1 &)
   for i in $(seq 60); do mysqladmin --silent ping >/dev/null 2>&1 && break; sleep 1; done
 fi
@@ -31,6 +33,7 @@ stop() {
   [ -f "$TMP/nginx.pid" ] && kill "$(cat "$TMP/nginx.pid")" 2>/dev/null || true
   kill "$MONO_PID" 2>/dev/null || true
   wait 2>/dev/null || true
+  [ -n "$STARTED_DB" ] && mysqladmin -uroot shutdown
   rm -rf "$TMP"
 }
 trap stop EXIT
