@@ -24,7 +24,6 @@ namespace Tests
             {
                 _service.Insert(new ParamBase
                 {
-                    Table = "Rental_AppForm_Option",
                     FieldInserts = { new Field("Application_No", _no), new Field("Details_RowId", "1"), new Field("OptionId", id + ""), new Field("Option_Type", "renew"), new Field("Option_Capped", "1.25") }
                 });
             }

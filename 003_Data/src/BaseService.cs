@@ -127,6 +127,7 @@ namespace Data
         /// </summary>
         public int Insert(ParamBase param, IDbContext db)
         {
+            if (string.IsNullOrEmpty(param.Table)) param.Table = TableName;//默认表
             if (db == null) db = Db;
             var ib = db.Insert(param.Table);
             param.FieldInserts.ForEach(x => {
