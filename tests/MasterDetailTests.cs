@@ -10,7 +10,7 @@ namespace Tests
 {
     public class MasterDetailTests
     {
-        // An application with its unit lines: each line takes the master's Application_No.
+        // An application with its unit lines: each line takes the master's Application_No, whether or not it names it.
         private const string Xml = @"
 <SqlSetting>
     <Table>Rental_AppForm_M</Table>
@@ -42,7 +42,7 @@ namespace Tests
         private void InsertTwoUnits()
         {
             var request = Request("Application_Date: '2024-01-15', Status: 'draft'",
-                "inserted: [{Application_No: '', Floor: '3', Unit: 'A', Amount: '100.50'}, {Application_No: '', Floor: '3', Unit: 'B'}]");
+                "inserted: [{Application_No: '', Floor: '3', Unit: 'A', Amount: '100.50'}, {Floor: '3', Unit: 'B'}]");
             Assert.True(_masters.Edit(new ReqWrapperMasterDetailInsert(request).ToParams(Xml)));
         }
 

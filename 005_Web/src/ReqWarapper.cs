@@ -93,6 +93,7 @@ namespace Web
             dataArray.ToList().ForEach(x =>
             {
                 var param = new ParamBase();
+                setting.Dependency?.ForEach(o => { if (x[o.Name] == null) x[o.Name] = o.Value; });
                 switch (type)
                 {
                     case OperateType.Insert:

@@ -17,7 +17,7 @@ namespace Web.Areas.sys.Controllers
 
         public ActionResult Index()
         {
-            var accountTypes = new sys_userService().GetModels(null);
+            var accountTypes = new sys_roleService().GetModels(null);
             var  xx = new{
                    data= new 
                    {

@@ -91,7 +91,7 @@ namespace Web.Areas.sys.Controllers
         {
             ParamBase q = req.ToParam(_xml);
             var pw=q.FieldInserts.FirstOrDefault(x => x.Name == "password");
-            pw.Value = Utils.Md5Hash.GetMd5Hash(pw.Value);
+            if (pw != null) pw.Value = Utils.Md5Hash.GetMd5Hash(pw.Value);
             return _service.Insert(q);
         }
 

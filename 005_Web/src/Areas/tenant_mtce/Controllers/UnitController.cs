@@ -54,7 +54,7 @@ namespace Web.Areas.tenant_mtce.Controllers
                     PostSuccess = "Save Successfully!",//#TEXT, when save successfully
                     PostSuccessEdit = "Edit Successfully!"//#TEXT, when save successfully
                 },
-                ReadOnly = "test",//#STR, a flag if data is readonly, if it is readonly, set a non-empty. 
+                ReadOnly = "",//#STR, a flag if data is readonly, if it is readonly, set a non-empty. 
                 Model = new Unit_M(),//#MODEL, define the data used in the form, it should be not null at least define in the dictionary. Or in the view, FormRender will failed 
                 KeyFields = new[] {"Unit_Id", "Premises", "Premises_Shortname", "Unit", "Floor"}//#MODEL, define the key fields of the table.if it is not null or empty, when you try to add a record with the same key(s), it will trigger the warning message 
             };
