@@ -24,7 +24,7 @@ CREATE USER IF NOT EXISTS 'leasing'@'127.0.0.1' IDENTIFIED BY 'leasing';
 GRANT ALL ON leasing.* TO 'leasing'@'localhost';
 GRANT ALL ON leasing.* TO 'leasing'@'127.0.0.1';
 SQL
-mysql -uroot leasing < 005_Web/src/App_Data/schema.sql
+mysql -uroot leasing < Web/src/App_Data/schema.sql
 
 dotnet build Leasing.sln -nologo -v q
 
@@ -37,9 +37,9 @@ stop() {
   rm -rf "$TMP"
 }
 trap stop EXIT
-fastcgi-mono-server4 /applications=/:"$ROOT/005_Web/src" /socket=tcp:127.0.0.1:$FCGI > "$TMP/mono.log" 2>&1 &
+fastcgi-mono-server4 /applications=/:"$ROOT/Web/src" /socket=tcp:127.0.0.1:$FCGI > "$TMP/mono.log" 2>&1 &
 MONO_PID=$!
-sed -e "s|@TMP@|$TMP|g" -e "s|@PORT@|$PORT|g" -e "s|@ROOT@|$ROOT/005_Web/src|g" -e "s|@FCGI@|$FCGI|g" \
+sed -e "s|@TMP@|$TMP|g" -e "s|@PORT@|$PORT|g" -e "s|@ROOT@|$ROOT/Web/src|g" -e "s|@FCGI@|$FCGI|g" \
   stubs/host/nginx.conf > "$TMP/nginx.conf"
 nginx -c "$TMP/nginx.conf" -p "$TMP" &
 for i in $(seq 120); do

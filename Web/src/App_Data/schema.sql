@@ -1,4 +1,4 @@
--- The database schema: one table for each model in 002_Model that has members, loaded by run.sh.
+-- The database schema: one table for each model in Model that has members, loaded by run.sh.
 
 CREATE TABLE IF NOT EXISTS sys_user (
   user_id INT NOT NULL AUTO_INCREMENT,
