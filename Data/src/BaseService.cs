@@ -190,18 +190,18 @@ namespace Data
         {
             using (var tran = Db.UseTransaction(true))
             {
-                foreach (var param2 in paramList)
+                foreach (var param in paramList)
                 {
-                    switch (param2.Operator)
+                    switch (param.Operator)
                     {
                         case OperateType.Insert:
-                            Insert(param2,tran);
+                            Insert(param,tran);
                             break;
                         case OperateType.Update:
-                            Update(param2, tran);
+                            Update(param, tran);
                             break;
                         case OperateType.Delete:
-                            Delete(param2, tran);
+                            Delete(param, tran);
                             break;
                     }
                 }

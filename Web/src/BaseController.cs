@@ -7,16 +7,16 @@ namespace Web
         protected override void OnActionExecuted(ActionExecutedContext filterContext)
         {
             base.OnActionExecuted(filterContext);
-            var caStr = Request.Cookies["theme"];
+            var themeCookie = Request.Cookies["theme"];
             var theme = "";
-            if (caStr == null||string.IsNullOrEmpty(caStr.Value))
+            if (themeCookie == null||string.IsNullOrEmpty(themeCookie.Value))
             {
                 theme = "default";
                 Response.Cookies.Add(new HttpCookie("theme", theme));
             }
             else
             {
-                theme = caStr.Value;
+                theme = themeCookie.Value;
             }
             ViewBag.Theme = theme;
         }

@@ -10,8 +10,7 @@ namespace Web
             get
             {
                 var user_id = System.Web.HttpContext.Current.User.Identity.Name;
-                var User = (new Data.sys_userService() ).GetModel(Core.ParamQuery.Instance().AddWhere("user_id", user_id));
-                return User;
+                return new Data.sys_userService().GetModel(Core.ParamQuery.Instance().AddWhere("user_id", user_id));
             }
         }
 

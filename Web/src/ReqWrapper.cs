@@ -241,7 +241,7 @@ namespace Web
             {
                 //all the fields except the where fields should be updated 
                 param.FieldUpdates =
-                    param.FieldAlls.Where(x => !setting.Where.Fields.Any(m => m.Name == x.Name)).Select(x => x).ToList();
+                    param.FieldAlls.Where(x => !setting.Where.Fields.Any(m => m.Name == x.Name)).ToList();
             }
 
 
@@ -250,17 +250,17 @@ namespace Web
             if (OperateType == OperateType.Update)
             {
                 param.FieldWheres =
-                    param.FieldAlls.Where(o => setting.WhereUpdate.Fields.Any(m => m.Name == o.Name)).Select(x => x).ToList();
+                    param.FieldAlls.Where(o => setting.WhereUpdate.Fields.Any(m => m.Name == o.Name)).ToList();
             }
             else if (OperateType == OperateType.Delete)
             {
                 param.FieldWheres =
-                 param.FieldAlls.Where(o => setting.WhereDelete.Fields.Any(m => m.Name == o.Name)).Select(x => x).ToList();
+                 param.FieldAlls.Where(o => setting.WhereDelete.Fields.Any(m => m.Name == o.Name)).ToList();
             }
             else
             {
                 param.FieldWheres =
-                    param.FieldAlls.Where(o => setting.Where.Fields.Any(m => m.Name == o.Name)).Select(x => x).ToList();
+                    param.FieldAlls.Where(o => setting.Where.Fields.Any(m => m.Name == o.Name)).ToList();
             }
 
         }

@@ -24,17 +24,17 @@ namespace Web.Controllers
         [HttpPost]
         public JsonResult DoAction(JObject request)
         {
-            String _username = request.Value<string>("user_code");
-            String _password = request.Value<string>("password");
+            String username = request.Value<string>("user_code");
+            String password = request.Value<string>("password");
             FormsAuthentication.SignOut();
-            if (String.IsNullOrEmpty(_username))
+            if (String.IsNullOrEmpty(username))
             {
                 return Json(new { state = "error", message = "User Name must be type in!" });
             }
 
             sys_userService service = new sys_userService();
             
-            var entity = service.GetModel(ParamQuery.Instance().AddWhere("user_code", _username).AddWhere("password", Md5Hash.GetMd5Hash(_password??"")));
+            var entity = service.GetModel(ParamQuery.Instance().AddWhere("user_code", username).AddWhere("password", Md5Hash.GetMd5Hash(password??"")));
             if (entity == null || String.IsNullOrEmpty( entity.user_code))
                 return Json(new { state = "error", message = "User Name or Passowrd is incorrent!"+Session["user_code"] });
 

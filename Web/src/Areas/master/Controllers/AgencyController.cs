@@ -18,7 +18,7 @@ namespace Web.Areas.master.Controllers
         public ActionResult Index()
         {
             var agencyData = new Agency_MService().GetModels(null);
-            var  xx = new{
+            var  viewModel = new{
                    data= new 
                    {
                        form = agencyData
@@ -37,7 +37,7 @@ namespace Web.Areas.master.Controllers
 
             };
 
-            return View(xx);
+            return View(viewModel);
 
 
         }
@@ -46,7 +46,7 @@ namespace Web.Areas.master.Controllers
         {
             var apicontroller=new AgencyApiController();
             dynamic data=apicontroller.GetMaster(id);
-            var XX = new
+            var viewModel = new
             {
                 data=data.form,
                 postUrl="/api/master/agency/edit",
@@ -57,7 +57,7 @@ namespace Web.Areas.master.Controllers
                  
             };
 
-            return View(XX);
+            return View(viewModel);
         }
 
     }

@@ -17,11 +17,11 @@ namespace Web.Areas.sys.Controllers
 
         public ActionResult Index()
         {
-            var accountTypes = new sys_roleService().GetModels(null);
-            var  xx = new{
+            var roles = new sys_roleService().GetModels(null);
+            var  viewModel = new{
                    data= new 
                    {
-                       form = accountTypes
+                       form = roles
                    },
                    getUrl = "/api/sys/role",
                    editUrl="/sys/role/edit",
@@ -37,7 +37,7 @@ namespace Web.Areas.sys.Controllers
 
             };
 
-            return View(xx);
+            return View(viewModel);
 
 
         }
@@ -46,7 +46,7 @@ namespace Web.Areas.sys.Controllers
         {
             var apicontroller=new RoleApiController();
             dynamic data=apicontroller.GetMaster(id);
-            var XX = new
+            var viewModel = new
             {
                 data=data.form,
                 postUrl="/api/sys/role/edit",
@@ -57,7 +57,7 @@ namespace Web.Areas.sys.Controllers
                  
             };
 
-            return View(XX);
+            return View(viewModel);
         }
 
     }

@@ -19,7 +19,7 @@ namespace Web.Areas.sys.Controllers
         public ActionResult Index()
         {
             var users = new sys_userService().GetModels(null);
-            var  xx = new{
+            var  viewModel = new{
                    data= new 
                    {
                        form = users
@@ -37,7 +37,7 @@ namespace Web.Areas.sys.Controllers
 
             };
 
-            return View(xx);
+            return View(viewModel);
 
 
         }
@@ -46,7 +46,7 @@ namespace Web.Areas.sys.Controllers
         {
             var apicontroller=new UserApiController();
             dynamic data=apicontroller.GetMaster(id);
-            var XX = new
+            var viewModel = new
             {
                 data=data.form,
                 postUrl="/api/sys/user/edit",
@@ -58,7 +58,7 @@ namespace Web.Areas.sys.Controllers
                  
             };
 
-            return View(XX);
+            return View(viewModel);
         }
 
     }

@@ -43,14 +43,14 @@ namespace Web.Areas.tenant_mtce.Controllers
         public int Edit(ReqWrapperInsert req)
         {
             var param = req.ToParam(_xml);
-            var y = param.GetFieldValue("Premises_Shortname") + param.GetFieldValue("Floor") +
+            var unitId = param.GetFieldValue("Premises_Shortname") + param.GetFieldValue("Floor") +
                     param.GetFieldValue("Unit");
-            param.SetFieldValue("Unit_Id",y);
+            param.SetFieldValue("Unit_Id", unitId);
             return _service.Insert(param);
         }
 
 
-        //#TAG, Edit, main post action,it is the main part of End-User-Programming,We customize the binding property with the ReqWarpper
+        //#TAG, Edit, main post action,it is the main part of End-User-Programming,We customize the binding property with the ReqWrapper
         [HttpPut]
         public int Edit(ReqWrapperUpdate req)
         {
