@@ -153,11 +153,11 @@ namespace Data
 
             if (db == null) db = Db;
             
-            var ib = db.Update(param.Table);
-            param.FieldUpdates.ForEach(x => { if (!string.IsNullOrEmpty(x.Name) && !string.IsNullOrEmpty(x.Value)) ib.Column(x.Name, x.Value); });//更新字段 
-            param.FieldWheres.ForEach(x => { ib.Where(x.Name, x.Value); });//Where
+            var updateBuilder = db.Update(param.Table);
+            param.FieldUpdates.ForEach(x => { if (!string.IsNullOrEmpty(x.Name) && !string.IsNullOrEmpty(x.Value)) updateBuilder.Column(x.Name, x.Value); });//更新字段 
+            param.FieldWheres.ForEach(x => { updateBuilder.Where(x.Name, x.Value); });//Where
 
-            return ib.Execute();
+            return updateBuilder.Execute();
         }
 
         /// <summary>
